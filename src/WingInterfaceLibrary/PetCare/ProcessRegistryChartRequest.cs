@@ -1,0 +1,13 @@
+namespace WingInterfaceLibrary.PetCare
+{
+    /// <summary>
+    /// 接诊的请求类
+    /// </summary>
+    public class ProcessRegistryChartRequest : BasePetCareRequest
+    {
+        /// <summary>
+        /// 处理的病历单据
+        /// </summary>
+        public string Code { get; set; } = null!;
+    }
+}
