@@ -1,5 +1,4 @@
 using System;
-using WingInterfaceLibrary.HelpLib;
 
 namespace WingInterfaceLibrary.PetCare
 {

@@ -1,7 +1,6 @@
 using PetCareInterface.Enum;
 using System.Collections.Generic;
 using WingInterfaceLibrary.Enum;
-using WingInterfaceLibrary.HelpLib;
 
 namespace WingInterfaceLibrary.PetCare
 {

@@ -1,7 +1,6 @@
 using PetCareInterface.Enum;
 using System;
 using WingInterfaceLibrary.Enum;
-using WingInterfaceLibrary.HelpLib;
 
 namespace WingInterfaceLibrary.PetCare
 {

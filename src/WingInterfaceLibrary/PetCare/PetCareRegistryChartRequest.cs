@@ -1,7 +1,6 @@
 using PetCareInterface.Enum;
 using System;
 using System.Collections.Generic;
-using WingInterfaceLibrary.HelpLib;
 
 namespace WingInterfaceLibrary.PetCare
 {

@@ -1,0 +1,28 @@
+namespace WingInterfaceLibrary.PetCare
+{
+    /// <summary>
+    /// 获取试用池记录列表请求
+    /// </summary>
+    public class GetPetCareProbationaryPoolRecordListRequest
+    {
+        /// <summary>
+        /// 用户Token
+        /// </summary>
+        public string Token { get; set; } = null!;
+
+        /// <summary>
+        /// 关键字
+        /// </summary>
+        public string? Keyword { get; set; }
+
+        /// <summary>
+        /// 当前页码
+        /// </summary>
+        public int PageIndex { get; set; } = 1;
+
+        /// <summary>
+        /// 每页大小
+        /// </summary>
+        public int PageSize { get; set; } = 10;
+    }
+}
