@@ -1,6 +1,8 @@
 using System.Reflection;
 using System.Text.Json;
+using PetCareStubs;
 using WingInterfaceLibrary.Interface.DBPetCareInterface;
+using WingInterfaceLibrary.PetCare;
 using WingPetCareService;
 using WingPetCareService.DBService;
 
@@ -14,6 +16,9 @@ builder.Services.AddSingleton<IPetCareRegistryChatDBService, PetCareRegistryChat
 builder.Services.AddSingleton<IPetCareRegistryOrderDBService, PetCareRegistryOrderDBService>();
 builder.Services.AddSingleton<IPetCareRegistryOrderItemDBService, PetCareRegistryOrderItemDBService>();
 builder.Services.AddSingleton<IPetCareRegistryVisitDBService, PetCareRegistryVisitDBService>();
+builder.Services.AddSingleton(_ => new UserDirectoryStub(Path.Combine(AppContext.BaseDirectory, "users.json")));
+builder.Services.AddSingleton(sp => new PaymentGatewayStub(sp.GetRequiredService<IConfiguration>()["PayCodeBaseUrl"]!));
+builder.Services.AddSingleton<IPetCareService, PetCareService>();
 
 // Every registered contract interface is served as POST /{InterfaceName}/{MethodName}.
 var contracts = builder.Services.Select(x => x.ServiceType)
