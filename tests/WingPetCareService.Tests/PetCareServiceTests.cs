@@ -111,6 +111,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
         });
         var record = Assert.Single((await _service.GetPetCareProbationaryPoolRecordListAsync(new GetPetCareProbationaryPoolRecordListRequest { Token = Token, Keyword = "TRIAL-1" })).PageData);
         Assert.Equal((2, "Trial Clinic", "Li Wei", "Zhao Min"), (record.WithdrawNumber, record.OrganizationName, record.ClaimantName, record.AuditorName));
+        Assert.Equal("TRIAL-OWN", await _service.AddPetCareProbationaryPoolRecordAsync(new AddPetCareProbationaryPoolRecordRequest { Token = Token, Code = "TRIAL-OWN", OrderNumber = "TRIAL-2" }));
     }
 
     [Fact]
@@ -129,6 +130,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
         Assert.True(await _service.UpdatePetCareImplementationRecordAsync(new AddPetCareImplementationRecordRequest { Token = Token, Code = code, ImplementationNumber = "IMP-6", Remark = "changed" }));
         var record = Assert.Single((await _service.GetPetCareImplementationRecordPagesAsync(new GetPetCareImplementationRecordPagesRequest { Token = Token, Keyword = "IMP-6" })).PageData);
         Assert.Equal((code, "changed", "Li Wei"), (record.Code, record.Remark, record.OperatorName));
+        Assert.Equal("DELIVERY-OWN", await _service.AddPetCareImplementationRecordAsync(new AddPetCareImplementationRecordRequest { Token = Token, Code = "DELIVERY-OWN" }));
     }
 
     [Fact]
@@ -217,6 +219,8 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
         Assert.Equal(code, await _service.GetLastMemberAsync(new BasePetCareRequest { Token = Token }));
         var member = await _service.GetPetCareMemberInfoAsync(new GetPetCareMemberRequest { Token = Token, Code = code });
         Assert.Equal(("Mia", 0d), (member.Name, member.Balance));
+        await _service.CreatePetCareMemberAsync(new CreatePetCareMemberRequest { Token = Token, MemberCode = "VIP\uFF11\uFF12", Name = "Wide digits" });
+        Assert.StartsWith("VIP\uFF11\uFF12", await _service.CreatePetCareMemberAsync(new CreatePetCareMemberRequest { Token = Token, Name = "After" }));
     }
 
     [Fact]

@@ -19,13 +19,13 @@ public abstract class PetCareDBServiceBase {
     protected static string NewCode() => Guid.NewGuid().ToString("N");
 
     /// <summary>
-    /// The number after the last one: its trailing digits plus one, same width; "000001" when none.
+    /// The number after the last one: its trailing ASCII digits plus one, same width; "000001" when none.
     /// </summary>
     protected static string NextNumber(string? last) {
         if (string.IsNullOrEmpty(last)) {
             return "000001";
         }
-        var digits = new string(last.Reverse().TakeWhile(char.IsDigit).Reverse().ToArray());
+        var digits = new string(last.Reverse().TakeWhile(char.IsAsciiDigit).Reverse().ToArray());
         var next = (digits.Length == 0 ? BigInteger.Zero : BigInteger.Parse(digits)) + 1;
         return last[..^digits.Length] + next.ToString().PadLeft(digits.Length, '0');
     }

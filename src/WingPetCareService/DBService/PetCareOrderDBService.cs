@@ -18,7 +18,7 @@ public class PetCareOrderDBService : PetCareDBServiceBase, IPetCareOrderDBServic
 
     public Task<string> AddPetCareImplementationRecordAsync(AddPetCareImplementationRecordDBRequest request) {
         var record = request.CopyTo(new PetCareImplementationRecordResult());
-        record.Code = NewCode();
+        record.Code = string.IsNullOrEmpty(record.Code) ? NewCode() : record.Code;
         record.CreateTime = DateTime.Now;
         Records.Insert(record);
         return Task.FromResult(record.Code);

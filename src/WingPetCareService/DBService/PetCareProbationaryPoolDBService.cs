@@ -16,7 +16,7 @@ public class PetCareProbationaryPoolDBService : PetCareDBServiceBase, IPetCarePr
 
     public Task<string> AddPetCareProbationaryPoolRecordDBAsync(AddPetCareProbationaryPoolRecordDBRequest request) {
         var record = request.CopyTo(new PetCareProbationaryPoolRecordResult());
-        record.Code = NewCode();
+        record.Code = string.IsNullOrEmpty(record.Code) ? NewCode() : record.Code;
         record.CreateTime = DateTime.Now;
         Records.Insert(record);
         return Task.FromResult(record.Code);
