@@ -16,13 +16,8 @@ public class PetCareOrderDBService : PetCareDBServiceBase, IPetCareOrderDBServic
     private ILiteCollection<PetCareImplementationRecordResult> Records => Db.GetCollection<PetCareImplementationRecordResult>();
     private ILiteCollection<PetCareOrderDTO> Orders => Db.GetCollection<PetCareOrderDTO>();
 
-    public Task<string> AddPetCareImplementationRecordAsync(AddPetCareImplementationRecordDBRequest request) {
-        var record = request.CopyTo(new PetCareImplementationRecordResult());
-        record.Code = string.IsNullOrEmpty(record.Code) ? NewCode() : record.Code;
-        record.CreateTime = DateTime.Now;
-        Records.Insert(record);
-        return Task.FromResult(record.Code);
-    }
+    public Task<string> AddPetCareImplementationRecordAsync(AddPetCareImplementationRecordDBRequest request) =>
+        Task.FromResult(Create(request.CopyTo(new PetCareImplementationRecordResult())));
 
     public Task<bool> UpdatePetCareImplementationRecordAsync(AddPetCareImplementationRecordDBRequest request) =>
         Task.FromResult(Update(Find<PetCareImplementationRecordResult>(request.Code), x => request.CopyTo(x)));

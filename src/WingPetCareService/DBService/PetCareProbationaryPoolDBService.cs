@@ -14,13 +14,8 @@ public class PetCareProbationaryPoolDBService : PetCareDBServiceBase, IPetCarePr
     private ILiteCollection<PetCareProbationaryPoolRecordResult> Records => Db.GetCollection<PetCareProbationaryPoolRecordResult>();
     private ILiteCollection<PetCareProbationaryPoolResult> Pools => Db.GetCollection<PetCareProbationaryPoolResult>();
 
-    public Task<string> AddPetCareProbationaryPoolRecordDBAsync(AddPetCareProbationaryPoolRecordDBRequest request) {
-        var record = request.CopyTo(new PetCareProbationaryPoolRecordResult());
-        record.Code = string.IsNullOrEmpty(record.Code) ? NewCode() : record.Code;
-        record.CreateTime = DateTime.Now;
-        Records.Insert(record);
-        return Task.FromResult(record.Code);
-    }
+    public Task<string> AddPetCareProbationaryPoolRecordDBAsync(AddPetCareProbationaryPoolRecordDBRequest request) =>
+        Task.FromResult(Create(request.CopyTo(new PetCareProbationaryPoolRecordResult())));
 
     public Task<PageResult<PetCareProbationaryPoolRecordResult>> GetPetCareProbationaryPoolRecordListDBAsync(GetPetCareProbationaryPoolRecordListDBRequest request) =>
         Task.FromResult(Page(Records.FindAll()
