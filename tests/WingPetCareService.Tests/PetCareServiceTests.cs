@@ -7,7 +7,7 @@ using WingInterfaceLibrary.PetCare;
 namespace WingPetCareService.Tests;
 
 /// <summary>
-/// Jobs 1 to 24 through IPetCareService as the started program composes it, with the stand-in
+/// The business service IPetCareService as the started program composes it, with the stand-in
 /// tokens of stubs/users.json.
 /// </summary>
 public class PetCareServiceTests : IClassFixture<PetCareFactory> {
@@ -73,7 +73,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job01_RegisterAnOrganizationAndReadItBackOverHttp() {
+    public async Task RegisterAnOrganizationAndReadItBackOverHttp() {
         var client = _factory.CreateClient();
         var add = await client.PostAsJsonAsync("/IPetCareService/AddPetCareOrganizationAsync",
             new { Token, Name = "Happy Paws", Director = "Dr Li", BelongPersonCode = "U004" });
@@ -85,7 +85,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job02_FindOrganizations() {
+    public async Task FindOrganizations() {
         var alpha = await _service.AddPetCareOrganizationAsync(new AddPetCareOrganizationRequest { Token = Token, Name = "Find Alpha" });
         await _service.AddPetCareOrganizationAsync(new AddPetCareOrganizationRequest { Token = Token, Name = "Find Beta" });
         Assert.Equal(2, (await _service.GetPetCareOrganizationPagesAsync(new GetGetPetCareOrganizationPagesRequest { Token = Token, Keyword = "find" })).TotalCount);
@@ -95,7 +95,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job03_ChangeAnOrganization() {
+    public async Task ChangeAnOrganization() {
         var code = await _service.AddPetCareOrganizationAsync(new AddPetCareOrganizationRequest { Token = Token, Name = "Old Name" });
         Assert.True(await _service.UpdatePetCareOrganizationAsync(new UpdatePetCareOrganizationRequest { Token = Token, Code = code, Name = "New Name", Phone = "555" }));
         Assert.True(await _service.SetPetCareOrganizationSuperUserAsync(new SetPetCareOrganizationSuperUserRequest { Token = Token, Code = code, SuperUserCode = "U003" }));
@@ -104,7 +104,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job04_RecordATrialWithdrawalAndListTheRecords() {
+    public async Task RecordATrialWithdrawalAndListTheRecords() {
         var organization = await _service.AddPetCareOrganizationAsync(new AddPetCareOrganizationRequest { Token = Token, Name = "Trial Clinic" });
         await _service.AddPetCareProbationaryPoolRecordAsync(new AddPetCareProbationaryPoolRecordRequest {
             Token = Token, OrderNumber = "TRIAL-1", WithdrawNumber = 2, OrganizationCode = organization, ClaimantCode = "U001", AuditorCode = "U003"
@@ -115,7 +115,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job05_SetTrialQuotasAndListThePools() {
+    public async Task SetTrialQuotasAndListThePools() {
         var code = await _service.UpdatePetCareProbationaryPoolAsync(new UpdatePetCareProbationaryPoolRequest { Token = Token, AssociatedCode = "POOL-ORG", AllocationQuotas = 10, RemainingQuotas = 10 });
         Assert.Equal(code, await _service.UpdatePetCareProbationaryPoolAsync(new UpdatePetCareProbationaryPoolRequest { Token = Token, Code = code, AssociatedCode = "POOL-ORG", AllocationQuotas = 10, RemainingQuotas = 7 }));
         var pool = Assert.Single((await _service.GetPetCareProbationaryPoolListAsync(new GetPetCareProbationaryPoolListRequest { Token = Token, Keyword = "POOL-ORG" })).PageData);
@@ -125,7 +125,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job06_RecordADeliveryChangeItAndListThem() {
+    public async Task RecordADeliveryChangeItAndListThem() {
         var code = await _service.AddPetCareImplementationRecordAsync(new AddPetCareImplementationRecordRequest { Token = Token, ImplementationNumber = "IMP-6", Remark = "first" });
         Assert.True(await _service.UpdatePetCareImplementationRecordAsync(new AddPetCareImplementationRecordRequest { Token = Token, Code = code, ImplementationNumber = "IMP-6", Remark = "changed" }));
         var record = Assert.Single((await _service.GetPetCareImplementationRecordPagesAsync(new GetPetCareImplementationRecordPagesRequest { Token = Token, Keyword = "IMP-6" })).PageData);
@@ -134,7 +134,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job07_ListDirectorsSuperUsersAndDistributors() {
+    public async Task ListDirectorsSuperUsersAndDistributors() {
         Assert.Equal(2, (await _service.GetPetCareUsersPagesAsync(new GetPetCareGetDirectorPagesRequest { Token = Token })).TotalCount);
         Assert.Equal("U002", Assert.Single((await _service.GetPetCareUsersPagesAsync(new GetPetCareGetDirectorPagesRequest { Token = Token, Keyword = "wang" })).PageData).Code);
         Assert.Equal("Zhao Min", Assert.Single((await _service.GetPareCareSuperUserPages(new GetPetCareUserPagesRequest { Token = Token })).PageData).Name);
@@ -143,7 +143,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job08_PlaceAPackageOrderAndFindIt() {
+    public async Task PlaceAPackageOrderAndFindIt() {
         var kept = await PlaceOrder("Customer Eight");
         var applied = await PlaceOrder("Customer Eight Applied", apply: true);
         Assert.Equal((PetCareOrderStatusEnum.Pending, PetCareOrderStatusEnum.PendingAudit), (kept.OrderStatus, applied.OrderStatus));
@@ -153,7 +153,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job09_ChangeAnOrder() {
+    public async Task ChangeAnOrder() {
         var order = await PlaceOrder("Customer Nine");
         var payCodeUrl = await _service.GetPetCareOrderPayCodeUrl(new PetCareOrderPayRequest { Token = Token, OrderNumber = order.OrderNumber });
         Assert.True(await _service.UpdatePetCareOrderAsync(new UpdatePetCareOrderRequest {
@@ -165,7 +165,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job10_TakeAnOrderThroughApproval() {
+    public async Task TakeAnOrderThroughApproval() {
         var order = await PlaceOrder("Customer Ten");
         Assert.True(await _service.ApplyPetCareOrderAsync(new ApplyPetCareOrderRequest { Token = Token, OrderNumber = order.OrderNumber, AuditCode = "U001" }));
         var applied = await GetOrder(order.OrderNumber);
@@ -184,7 +184,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job11_CancelOrDeleteAnOrder() {
+    public async Task CancelOrDeleteAnOrder() {
         var cancelled = await PlaceOrder("Customer Eleven A");
         var deleted = await PlaceOrder("Customer Eleven B");
         Assert.True(await _service.CanceledPetCareOrderAsync(new PetCareOrderByOrderNumberRequest { Token = Token, OrderNumber = cancelled.OrderNumber }));
@@ -194,7 +194,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job12_GetAPaymentCodeAndListPaymentOrders() {
+    public async Task GetAPaymentCodeAndListPaymentOrders() {
         var order = await PlaceOrder("Customer Twelve", price: 120);
         var pay = new PetCareOrderPayRequest { Token = Token, OrderNumber = order.OrderNumber };
         var first = await _service.GetPetCareOrderPayCodeUrl(pay);
@@ -212,7 +212,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job13_RegisterAMemberUnderAGeneratedMemberNumber() {
+    public async Task RegisterAMemberUnderAGeneratedMemberNumber() {
         var generated = await _service.GenerateMemberAsync(new BasePetCareRequest { Token = Token });
         var code = await _service.CreatePetCareMemberAsync(new CreatePetCareMemberRequest { Token = Token, Name = "Mia", Phone = "13000000013" });
         Assert.Equal(generated, code);
@@ -224,7 +224,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job14_KeepMembersUpToDateAndFindThem() {
+    public async Task KeepMembersUpToDateAndFindThem() {
         var code = await _service.CreatePetCareMemberAsync(new CreatePetCareMemberRequest { Token = Token, MemberCode = "M14", Name = "Old", Phone = "13000000014" });
         Assert.True(await _service.UpdatePetCareMemberInfoAsync(new UpdatePetCareMemberRequest { Token = Token, Code = code, Name = "New", Phone = "13000000014" }));
         var page = await _service.GetPetCareMemberInfoPageAsync(new GetPetCareMemberPageRequest { Token = Token, Keyword = "13000000014" });
@@ -234,7 +234,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job15_RechargeAndRefundAMembersMoney() {
+    public async Task RechargeAndRefundAMembersMoney() {
         var code = await _service.CreatePetCareMemberAsync(new CreatePetCareMemberRequest { Token = Token, Name = "Payer" });
         async Task<(double, double)> Amounts() {
             var member = await _service.GetPetCareMemberInfoAsync(new GetPetCareMemberRequest { Token = Token, Code = code });
@@ -249,7 +249,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job16_RegisterAPetUnderAGeneratedMedicalNumber() {
+    public async Task RegisterAPetUnderAGeneratedMedicalNumber() {
         await _service.CreatePetCarePetInfoAsync(new CreatePetCarePetRequest {
             Token = Token, Name = "First", MedicalNumber = "BL000041", MedicalRecordNumberPrefix = "BL", MedicalRecordNumberSurfix = "000041"
         });
@@ -262,7 +262,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job17_KeepPetsUpToDateAndFindAMembersPets() {
+    public async Task KeepPetsUpToDateAndFindAMembersPets() {
         var member = await _service.CreatePetCareMemberAsync(new CreatePetCareMemberRequest { Token = Token, Name = "Pet Owner" });
         var code = await _service.CreatePetCarePetInfoAsync(new CreatePetCarePetRequest { Token = Token, MemberCode = member, Name = "Tom", MedicalNumber = "P17" });
         Assert.True(await _service.UpdatePetCarePetInfoAsync(new UpdatePetCarePetRequest { Token = Token, Code = code, MemberCode = member, Name = "Tom", MedicalNumber = "P17", Weight = "4kg" }));
@@ -273,7 +273,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job18_OpenARegistryChartAndReadItWhole() {
+    public async Task OpenARegistryChartAndReadItWhole() {
         var chart = await OpenChart();
         await Prescribe(chart, 10, 5);
         await _service.CreateRegistryVisitAsync(new CreateRegistryVisitRequest { Token = Token, RegistryChartCode = chart.Code, VisitDoctorCode = "U002" });
@@ -285,7 +285,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job19_WriteUpAChartAndRemoveIt() {
+    public async Task WriteUpAChartAndRemoveIt() {
         var chart = await OpenChart();
         Assert.True(await _service.UpdateRegistryChartAsync(new UpdateRegistryChartRequest {
             Token = Token, Code = chart.Code, MemberCode = chart.MemberCode, PetCode = chart.PetCode, ConditionDesc = "cough"
@@ -298,7 +298,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job20_FindCharts() {
+    public async Task FindCharts() {
         var chart = await OpenChart();
         var page = await _service.GetRegistryChartByPageAsync(new GetRegistryChartByPageRequest {
             Token = Token, Keyword = chart.RegistryNumber, ConsultateDoctorCode = "U002", DateType = 1, RegistryStatus = PetCareRegistryStatusEnum.Pending
@@ -309,7 +309,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job21_MoveAChartThroughItsStates() {
+    public async Task MoveAChartThroughItsStates() {
         var chart = await OpenChart();
         Assert.True(await _service.ProcessRegistryChartAsync(new ProcessRegistryChartRequest { Token = Token, Code = chart.Code }));
         Assert.Equal(PetCareRegistryStatusEnum.InProcess, (await GetChart(chart.Code)).RegistryStatus);
@@ -320,7 +320,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job22_PrescribeReadListAndRemoveAPrescription() {
+    public async Task PrescribeReadListAndRemoveAPrescription() {
         var chart = await OpenChart();
         var prescription = await Prescribe(chart, 30, 20);
         Assert.Equal((50d, 2, "Li Wei", "Rex", chart.RegistryNumber), (prescription.TotalAmount, prescription.OrderItemInfos.Count, prescription.DoctorName, prescription.PetName, prescription.RegistryNumber));
@@ -333,7 +333,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job23_ReadFindAndRemovePrescriptionItems() {
+    public async Task ReadFindAndRemovePrescriptionItems() {
         var chart = await OpenChart();
         var prescription = await Prescribe(chart, 30, 20);
         var code = prescription.OrderItemInfos.Single(x => x.TotalAmount == 20).Code;
@@ -348,7 +348,7 @@ public class PetCareServiceTests : IClassFixture<PetCareFactory> {
     }
 
     [Fact]
-    public async Task Job24_PlanAndRecordFollowUpVisits() {
+    public async Task PlanAndRecordFollowUpVisits() {
         var chart = await OpenChart();
         var code = await _service.CreateRegistryVisitAsync(new CreateRegistryVisitRequest {
             Token = Token, RegistryChartCode = chart.Code, MemberCode = chart.MemberCode, VisitPlanTime = DateTime.Now, VisitDoctorCode = "U002"
