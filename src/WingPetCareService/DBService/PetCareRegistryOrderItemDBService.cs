@@ -36,7 +36,7 @@ public class PetCareRegistryOrderItemDBService : PetCareDBServiceBase, IPetCareR
         Task.FromResult(Remove<PetCareRegistryOrderItemDTO>(request.Code, request.Remark, request.OperatorCode));
 
     public Task<List<PetCareRegistryOrderItemDTO>> GetRegistryOrderItemInfosDBAsync(GetRegistryOrderItemInfosDBRequest request) =>
-        Task.FromResult(Items.Find(x => x.RegistryChartCode == request.RegistryChartCode).ToList()
+        Task.FromResult(Items.Find(x => x.RegistryChartCode == request.RegistryChartCode)
             .Where(x => string.IsNullOrEmpty(request.RegistryOrderCode) || x.RegisterOrderCode == request.RegistryOrderCode)
             .Select(Named).ToList());
 }
