@@ -79,12 +79,7 @@ public class PetCareMemberDBService : PetCareDBServiceBase, IPetCareMemberDBServ
 
     public Task<bool> UpdatePetCarePetInfoDBAsync(UpdatePetCarePetDBRequest request) {
         var pet = Find<PetCarePetInfoDTO>(request.Data.Code);
-        if (pet == null) {
-            return Task.FromResult(false);
-        }
-        request.Data.CreateTime = pet.CreateTime;
-        request.Data.UpdateTime = DateTime.Now;
-        return Task.FromResult(Pets.Update(request.Data));
+        return Task.FromResult(pet != null && Update(request.Data, x => x.CreateTime = pet.CreateTime));
     }
 
     public Task<PetCarePetInfoDTO> GetPetCarePetInfoDBAsync(GetPetCarePetDBRequest request) =>

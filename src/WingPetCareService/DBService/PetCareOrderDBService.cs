@@ -28,8 +28,8 @@ public class PetCareOrderDBService : PetCareDBServiceBase, IPetCareOrderDBServic
             .OrderByDescending(x => x.CreateTime), request.PageIndex, request.PageSize));
 
     public Task<string> AddPetCareOrderDBAsync(AddPetCareOrderDBRequest request) {
-        var order = request.CopyTo(new PetCareOrderDTO { Code = NewCode(), CreateTime = DateTime.Now, UpdateTime = DateTime.Now });
-        Orders.Insert(order);
+        var order = request.CopyTo(new PetCareOrderDTO());
+        Create(order);
         return Task.FromResult(order.OrderNumber);
     }
 

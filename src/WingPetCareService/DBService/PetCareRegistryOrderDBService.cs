@@ -38,12 +38,7 @@ public class PetCareRegistryOrderDBService : PetCareDBServiceBase, IPetCareRegis
     /// <summary>
     /// The prescription's TotalAmount = the sum of its items' TotalAmount.
     /// </summary>
-    public Task<bool> RefreshRegistryOrderAmountDBAsync(RefreshRegistryOrderAmountDBRequest request) {
-        var order = Find<PetCareRegistryOrderDTO>(request.RegistryOrderCode);
-        if (order == null) {
-            return Task.FromResult(false);
-        }
-        order.TotalAmount = Db.GetCollection<PetCareRegistryOrderItemDTO>().Find(x => x.RegisterOrderCode == order.Code).Sum(x => x.TotalAmount);
-        return Task.FromResult(Orders.Update(order));
-    }
+    public Task<bool> RefreshRegistryOrderAmountDBAsync(RefreshRegistryOrderAmountDBRequest request) =>
+        Task.FromResult(Update(Find<PetCareRegistryOrderDTO>(request.RegistryOrderCode), x => x.TotalAmount =
+            Db.GetCollection<PetCareRegistryOrderItemDTO>().Find(i => i.RegisterOrderCode == x.Code).Sum(i => i.TotalAmount)));
 }
